@@ -455,6 +455,7 @@ namespace GalmeNo
             // 
             this.button4.Label = "button4";
             this.button4.Name = "button4";
+            this.button4.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.button4_Click);
             // 
             // tab3
             // 

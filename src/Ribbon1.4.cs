@@ -74,6 +74,7 @@ namespace GalmeNo
             // --- Configure the Combo Box 9 Starting Value ---
             this.comboBox9.Text = "3";
             combBox9Selection = 3;
+            this.timer1.Interval = combBox9Selection * 1000;
 
             // --- Configure the Check Boxes Starting Values ---
             checkbox1to3Selection = 1;
@@ -799,7 +800,7 @@ namespace GalmeNo
                                         // it adds the projected parts. With degree 8 and array row
                                         // 5, this sums columns 5 to 14 of sheet row 9.
                                         TheOutputStrings[Index1, Index2] = "=SUM(" + Functions.ColString((double)5) + (Index1 + 4)
-                                            + ":" + Functions.ColString((double)3 + combBox2Selection + 3) + (Index1 + 4);
+                                            + ":" + Functions.ColString((double)3 + combBox2Selection + 3) + (Index1 + 4) + ")";
                                     }
 
                                     else

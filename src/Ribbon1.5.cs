@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using Excel = Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using Microsoft.Office.Tools.Ribbon;
 using Microsoft.Office.Interop.Excel;
