@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using GalmeNo;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Ribbon;
 using Xunit;
@@ -63,11 +62,6 @@ namespace GalmeNo.Tests
         public object Cell(string address)
         {
             return Excel.get_Range(address, Type.Missing).Value2;
-        }
-
-        public System.Windows.Forms.Timer Timer
-        {
-            get { return (System.Windows.Forms.Timer)typeof(Ribbon1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Ribbon); }
         }
 
         // Runs Windows Forms' message loop, as Excel's runs between user actions.

@@ -32,7 +32,7 @@ namespace GalmeNo.Tests
                 Enumerable.Range(1, 9).Select(i => host.Control<RibbonComboBox>("comboBox" + i).Text));
             Assert.Equal(new[] { 1, 8, 8, 0.001, 0.5, 0.5, 25, 25, 3 }, Enumerable.Range(1, 9).Select(Selection));
             Assert.Equal(new[] { 1, 1, 1, 2 }, new[] { Ribbon1.checkbox1to3Selection, Ribbon1.checkbox4to5Selection, Ribbon1.checkbox7to8Selection, Ribbon1.checkbox9to10Selection });
-            Assert.Equal(3000, host.Timer.Interval);
+            Assert.Equal(3000, host.Ribbon.timer1.Interval);
         }
 
         [Theory]
