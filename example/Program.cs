@@ -6,6 +6,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Ribbon;
@@ -23,7 +24,9 @@ namespace GalmeNo.Example
             for (int i = 0; i < lines.Length; i++)
             {
                 double number;
-                column[i, 0] = double.TryParse(lines[i], NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? (object)number : lines[i];
+                bool truth;
+                column[i, 0] = double.TryParse(lines[i], NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? (object)number
+                    : bool.TryParse(lines[i], out truth) ? (object)truth : lines[i] == "#N/A" ? new ErrorWrapper(-2146826246) : (object)lines[i];
             }
             Range selection = excel.get_Range("A1:A" + lines.Length, Type.Missing);
             selection.Value2 = column;
@@ -45,6 +48,8 @@ namespace GalmeNo.Example
                         Thread.Sleep(10);
                     }
                 }
+                else if (parts[0] == "chart")
+                    excel.Selection = ((ChartObjects)((Worksheet)excel.ActiveSheet).ChartObjects(Type.Missing))[0].Chart;
                 else if (parts.Length == 2)
                     ((RibbonEditBox)ribbon.FindControl(parts[0])).TypeText(parts[1]);
                 else
