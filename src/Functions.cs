@@ -509,8 +509,8 @@ namespace GalmeNo
 
         public static double[] BMAIteration(double[] array, double degree, int iterations)
         {
-            // With zero iterations the caller's own array comes back rather than a copy.
-            double[] h_array = array;
+            // A copy, so that with zero iterations the caller's own array does not come back.
+            double[] h_array = (double[])array.Clone();
             int i;
 
             for (i = 0; i < iterations; i++)
@@ -569,9 +569,14 @@ namespace GalmeNo
         {
             try
             {
-                // Factorials are doubles, so above 170! they overflow to infinity and the ratio
-                // can turn NaN instead of throwing. The catch mainly stops deep recursion.
-                return Factorial(n) / (Factorial(r) * Factorial(n - r));
+                // Built one factor at a time, so it stays finite as long as the result does:
+                // factorials, as doubles, overflow to infinity above 170!.
+                double combinatorial = 1;
+                for (long i = 1; i <= r; i++)
+                {
+                    combinatorial = combinatorial * (n - r + i) / i;
+                }
+                return combinatorial;
             }
             catch
             {

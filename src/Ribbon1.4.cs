@@ -249,7 +249,7 @@ namespace GalmeNo
                 // Only a Range selection is handled; the first column of it is read cell by cell
                 // below.
                 Range InputRange = Globals.ThisAddIn.Application.Selection as Range;
-                if (Globals.ThisAddIn.Application.ActiveSheet != null)
+                if (Globals.ThisAddIn.Application.ActiveSheet != null && InputRange != null)
                 {
                     // Every row of the selection counts, so blank or text cells are reported below
                     // rather than skipped.
@@ -283,13 +283,14 @@ namespace GalmeNo
                             {
                                 LastTemp = InputRange[Index1, 1] as Range;
 
-                                // Blank cells read back as null and text cells as string. Any
-                                // other value is cast to double here and again when loading.
+                                // Blank cells read back as null and numbers as double; any other
+                                // value (text, TRUE/FALSE, an error) counts as non-numeric. Numbers
+                                // are cast to double here and again when loading.
                                 if (LastTemp.Value2 == null)
                                 {
                                     ErrorMissing = true;
                                 }
-                                else if (LastTemp.Value2 is string)
+                                else if (!(LastTemp.Value2 is double))
                                 {
                                     ErrorText = true;
                                 }

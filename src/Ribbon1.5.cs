@@ -39,11 +39,11 @@ namespace GalmeNo {
                         Excel.Range data2;
                         for (int i = 1; i <= numRows; i++) {
                             data2 = range[i, 1] as Excel.Range;
-                            // Every cell is scanned before any message, so one blank or text cell
-                            // anywhere fails the whole selection.
+                            // Every cell is scanned before any message, so one blank or non-numeric
+                            // cell (text, TRUE/FALSE, an error) anywhere fails the whole selection.
                             if (data2.Value2 == null)
                                 hasBlank = true;
-                            else if (data2.Value2 is string) {
+                            else if (!(data2.Value2 is double)) {
                                 hasString = true;
                             }
                         }
@@ -77,9 +77,7 @@ namespace GalmeNo {
                                         // Direction 1 reads bottom-up, so t_value2[0] is the last
                                         // selected row.
                                         data = range[numRows + 1 - i, 1] as Excel.Range;
-                                        // The cast assumes Value2 is a double; the checks above
-                                        // only reject null and string cells, not booleans or
-                                        // errors.
+                                        // The checks above let only doubles through to the cast.
                                         t_value2[i - 1] = (double)data.Value2;
                                     }
                                     if (checkbox9to10Selection == 2) {
@@ -196,7 +194,7 @@ namespace GalmeNo {
                             data2 = range[i, 1] as Excel.Range;
                             if (data2.Value2 == null)
                                 hasBlank = true;
-                            else if (data2.Value2 is string) {
+                            else if (!(data2.Value2 is double)) {
                                 hasString = true;
                             }
                         }

@@ -29,6 +29,8 @@ namespace GalmeNo.Tests
             Assert.Equal(2 + 3 * 5, Functions.TheUltimateWavePredictor(new[] { 2.0 + 3, 2.0 + 6, 2.0 + 9, 2.0 + 12 }, 1), 9);
             // Level 2 on 1, 2, 4: (C(4,2)*4 - C(4,3)*2 + C(4,4)*1) / C(3,1) = (24 - 8 + 1) / 3.
             Assert.Equal(17.0 / 3, Functions.TheUltimateWavePredictor(new[] { 1.0, 2.0, 4.0 }, 2), 9);
+            // Past 170 points the binomials' factorials overflow; the line 2 + 3x still continues.
+            Assert.InRange(Functions.TheUltimateWavePredictor(Enumerable.Range(0, 200).Select(x => 2.0 + 3 * x).ToArray(), 85), 600, 602);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Ribbon;
 using Xunit;
@@ -182,14 +183,15 @@ namespace GalmeNo.Tests
         }
 
         // A spec such as "rows=10 blank=2 text=3 comboBox1=Power" makes a column of rising positive
-        // values with a blank cell in row 2 and text in row 3 (zero=N puts 0 there, cols=2 adds a
-        // second column), then types the settings.
+        // values with a blank cell in row 2 and text in row 3 (zero=N puts 0 there, bool=N TRUE,
+        // error=N #N/A, cols=2 adds a second column), then types the settings.
         [Theory]
         [InlineData("button1", "cols=2 rows=9 blank=1", "Too Many Columns", "only one column")]
         [InlineData("button1", "rows=9 blank=1", "Not Enough Data", "at least 10 rows")]
         [InlineData("button1", "rows=13 comboBox2=12", "Not Enough Data", "at least 14 rows")]
         [InlineData("button1", "rows=10 text=2 blank=3 zero=4", "Missing Data", "missing values")]
         [InlineData("button1", "rows=10 text=3 zero=4 comboBox1=Power", "Non-Numeric Data", "only select cells with numbers")]
+        [InlineData("button1", "rows=10 bool=4", "Non-Numeric Data", "only select cells with numbers")]
         [InlineData("button1", "rows=10 zero=4 comboBox1=Exponential", "Incorrect Regression Type", "less than or equal to 0")]
         [InlineData("button1", "rows=10 zero=4 comboBox1=Logarithmic", null, null)]
         [InlineData("button2", "cols=2 rows=9 blank=1", "Too Many Columns", "only one column")]
@@ -197,9 +199,11 @@ namespace GalmeNo.Tests
         [InlineData("button2", "rows=13 comboBox2=12", "Not Enough Data", "at least 14 rows")]
         [InlineData("button2", "rows=10 text=2 blank=3", "Missing Data", "missing values")]
         [InlineData("button2", "rows=10 text=3", "Non-Numeric Data", "only select cells with numbers")]
+        [InlineData("button2", "rows=10 error=9", "Non-Numeric Data", "only select cells with numbers")]
         [InlineData("button4", "cols=2 rows=3 blank=1", "Too Many Columns", "only one column")]
         [InlineData("button4", "rows=3 text=2 blank=3", "Missing Data", "missing values")]
         [InlineData("button4", "rows=3 text=3", "Non-Numeric Data", "only select cells with numbers")]
+        [InlineData("button4", "rows=3 error=2", "Non-Numeric Data", "only select cells with numbers")]
         public void InputChecksShowTheirMessageAndAddNoSheet(string button, string spec, string caption, string text)
         {
             var settings = spec.Split(' ').Select(s => s.Split('=')).ToDictionary(s => s[0], s => s[1]);
@@ -208,6 +212,8 @@ namespace GalmeNo.Tests
             if (at("blank") > 0) values[at("blank") - 1] = null;
             if (at("text") > 0) values[at("text") - 1] = "n/a";
             if (at("zero") > 0) values[at("zero") - 1] = 0.0;
+            if (at("bool") > 0) values[at("bool") - 1] = true;
+            if (at("error") > 0) values[at("error") - 1] = new ErrorWrapper(-2146826246);
             var cells = new object[values.Length, Math.Max(1, at("cols"))];
             for (int i = 0; i < cells.Length; i++) cells[i / cells.GetLength(1), i % cells.GetLength(1)] = values[i / cells.GetLength(1)];
             var host = new Host(cells).Do(settings.Keys.Where(k => k.StartsWith("comboBox")).Select(k => k + "=" + settings[k]).ToArray());
@@ -217,6 +223,20 @@ namespace GalmeNo.Tests
             Assert.Equal(caption, shown[0]);
             if (text != null) Assert.Contains(text, shown[1]);
             Assert.Equal(caption == null ? 2 : 1, host.Excel.Sheets.Count);
+            Assert.Null(host.Control<RibbonEditBox>("editBox1").Text);
+        }
+
+        [Theory]
+        [InlineData("button1")]
+        [InlineData("button2")]
+        [InlineData("button4")]
+        public void ASelectedChartIsNoInputAndAddsNoSheet(string button)
+        {
+            var host = Host.WithColumn(Host.Wave(12));
+            host.Excel.Selection = new ChartObjects().Add(0, 0, 100, 100).Chart;
+
+            Assert.Null(Host.MessageBoxOf(() => host.Do(button))[0]);
+            Assert.Equal(1, host.Excel.Sheets.Count);
             Assert.Null(host.Control<RibbonEditBox>("editBox1").Text);
         }
     }
