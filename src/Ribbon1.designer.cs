@@ -566,10 +566,10 @@ namespace GalmeNo
             this.comboBox2.SuperTip = "Sets the number of waves to find using the Bidirectional Mean Averaging process.";
             this.comboBox2.Text = null;
             this.comboBox2.TextChanged += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.comboBox2_TextChanged);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeBmaSettings();
+            this.InitializeRmsRatio();
+            this.InitializeFrequencyRatioAndPredictor();
+            this.InitializeAnalyzeAndLottery();
         }
 
         private System.ComponentModel.IContainer components = null;

@@ -9,7 +9,7 @@ namespace GalmeNo
         /// <summary>
         /// Ratio list holds 101 steps, 0.00 to 1.00; only Quantum starts checked.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeFrequencyRatioAndPredictor()
         {
             Microsoft.Office.Tools.Ribbon.RibbonDropDownItem ribbonDropDownItemImpl160 = new Microsoft.Office.Tools.Ribbon.RibbonDropDownItem();
             Microsoft.Office.Tools.Ribbon.RibbonDropDownItem ribbonDropDownItemImpl161 = new Microsoft.Office.Tools.Ribbon.RibbonDropDownItem();

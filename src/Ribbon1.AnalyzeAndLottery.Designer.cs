@@ -11,7 +11,7 @@ namespace GalmeNo
         /// Fills Level with 1 to 85 and Timer with 1 to 10, then resumes layout for every tab,
         /// group and box.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeAnalyzeAndLottery()
         { 
             RibbonDropDownItem ribbonDropDownItem1 = new RibbonDropDownItem();
             RibbonDropDownItem ribbonDropDownItem2 = new RibbonDropDownItem();

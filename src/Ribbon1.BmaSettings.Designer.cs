@@ -11,7 +11,7 @@ namespace GalmeNo {
                 /// <summary>
         /// Required part of the designer support - do not add or remove code
         /// </summary>
-        private void InitializeComponentPart2() {
+        private void InitializeBmaSettings() {
             // 
             // Populate comboBox3 with BMA iteration numbers.
 

@@ -8,7 +8,7 @@ namespace GalmeNo
         /// <summary>
         /// Adds 99 ratio choices, 0.01 to 0.99, in display order; text starts empty.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeRmsRatio()
         {
             Microsoft.Office.Tools.Ribbon.RibbonDropDownItem jh = new Microsoft.Office.Tools.Ribbon.RibbonDropDownItem();
             Microsoft.Office.Tools.Ribbon.RibbonDropDownItem ji = new Microsoft.Office.Tools.Ribbon.RibbonDropDownItem();
