@@ -10,7 +10,7 @@ namespace GalmeNo {
 
         static object missing = System.Type.Missing;
 
-        //RUN BUTTON
+        //QUICK PROJECTION BUTTON
         private void button2_Click(object sender, RibbonControlEventArgs e) {
             Excel.XlMousePointer cursor = Globals.ThisAddIn.Application.Cursor;
             try {
@@ -20,16 +20,16 @@ namespace GalmeNo {
 
                 if (Globals.ThisAddIn.Application.ActiveSheet != null && range != null) {
                     int numRows = range.Rows.Count;
-                    int sensitivity;
+                    int neededPoints;
                     bool hasBlank = false;
                     bool hasString = false;
                     // The minimum row count is never below 10; above that it grows with the combo
                     // selection, e.g. a selection of 12 needs 14 rows.
                     if (combBox2Selection + 2 < 10) {
-                        sensitivity = 10;
+                        neededPoints = 10;
                     }
                     else
-                        sensitivity = combBox2Selection + 2;
+                        neededPoints = combBox2Selection + 2;
 
 
                     if (range.Columns.Count > 1) {
@@ -50,8 +50,8 @@ namespace GalmeNo {
 
                         // The length check wins over the blank and text checks; only one message
                         // is shown per click.
-                        if (numRows < sensitivity) {
-                            MessageBox.Show("Not enough data selected." + Environment.NewLine + Environment.NewLine + "Please select at least " + sensitivity + " rows of data.", "Not Enough Data");
+                        if (numRows < neededPoints) {
+                            MessageBox.Show("Not enough data selected." + Environment.NewLine + Environment.NewLine + "Please select at least " + neededPoints + " rows of data.", "Not Enough Data");
                         }
                         else if (hasBlank) {
                             MessageBox.Show("There is some missing data in the selection." + Environment.NewLine + Environment.NewLine + "Please check your selected data for any missing values.", "Missing Data");
@@ -62,8 +62,8 @@ namespace GalmeNo {
                         else {                       
                             // The timer is paused so a timed Calculate cannot fire while cells are
                             // being read, and it is restored only if it was running before.
-                            bool timerTemp = timer1.Enabled;
-                            if (timerTemp) 
+                            bool timerWasOn = timer1.Enabled;
+                            if (timerWasOn) 
                                 timer1.Enabled = false;
 
 
@@ -71,48 +71,48 @@ namespace GalmeNo {
                             // When the selection is shorter than the window, all rows are used;
                             // otherwise exactly combBox7Selection rows are taken.
                             if (numRows < combBox7Selection) {
-                                double[] t_value2 = new double[numRows];
+                                double[] window = new double[numRows];
                                 for (int i = 1; i <= numRows; i++) {
                                     if (checkbox9to10Selection == 1) {
-                                        // Direction 1 reads bottom-up, so t_value2[0] is the last
+                                        // Direction 1 reads bottom-up, so window[0] is the last
                                         // selected row.
                                         data = range[numRows + 1 - i, 1] as Excel.Range;
                                         // The checks above let only doubles through to the cast.
-                                        t_value2[i - 1] = (double)data.Value2;
+                                        window[i - 1] = (double)data.Value2;
                                     }
                                     if (checkbox9to10Selection == 2) {
                                         data = range[i, 1] as Excel.Range;
-                                        t_value2[i - 1] = (double)data.Value2;
+                                        window[i - 1] = (double)data.Value2;
                                     }
                                 }
-                                editBox1.Text = Convert.ToString(Functions.TheUltimateWavePredictor(t_value2, combBox8Selection));
+                                editBox1.Text = Convert.ToString(Functions.TheUltimateWavePredictor(window, combBox8Selection));
 
                             }
                             else {
-                                double[] value1 = new double[combBox7Selection];
+                                double[] window = new double[combBox7Selection];
                                 for (int i = 1; i <= combBox7Selection; i++) {
                                     if (checkbox9to10Selection == 1) {
                                         // Direction 1 takes the first combBox7Selection rows,
                                         // reversed; with a window of 5 the array holds rows
                                         // 5,4,3,2,1.
                                         data = range[combBox7Selection + 1 - i, 1] as Excel.Range;
-                                        value1[i - 1] = (double)data.Value2;
+                                        window[i - 1] = (double)data.Value2;
                                     }
                                     if (checkbox9to10Selection == 2) {
                                         // Direction 2 takes the last combBox7Selection rows in
                                         // order; with 20 rows and a window of 5 it reads rows 16
                                         // to 20.
                                         data = range[i + (numRows - combBox7Selection), 1] as Excel.Range;
-                                        value1[i - 1] = (double)data.Value2;
+                                        window[i - 1] = (double)data.Value2;
                                     }
                                 }
-                                editBox1.Text = Convert.ToString(Functions.TheUltimateWavePredictor(value1, combBox8Selection));
+                                editBox1.Text = Convert.ToString(Functions.TheUltimateWavePredictor(window, combBox8Selection));
                             }
 
 
                             // Reached only on the success path; an exception while reading leaves
                             // the timer off.
-                            if (timerTemp) 
+                            if (timerWasOn) 
                                 timer1.Enabled = true;
                         }
                     }
@@ -139,15 +139,15 @@ namespace GalmeNo {
 
         private void comboBox9_TextChanged(object sender, RibbonControlEventArgs e) {
             RibbonComboBox comboBox = sender as RibbonComboBox;
-            bool temp = false;
+            bool good = false;
 
             // Only text matching an item label is accepted; anything else falls back to 5 seconds,
             // so Convert.ToInt32 only sees item labels.
             for (int i = 0; i < comboBox.Items.Count; i++) {
-                if (comboBox.Text == comboBox.Items[i].Label) temp = true;
+                if (comboBox.Text == comboBox.Items[i].Label) good = true;
             }
 
-            if (temp) {
+            if (good) {
                 comboBox9.Text = comboBox.Text;
                 combBox9Selection = Convert.ToInt32(comboBox.Text);
             }
@@ -207,8 +207,8 @@ namespace GalmeNo {
                         }
                         else {
 
-                            bool timerTemp = timer1.Enabled;
-                            if (timerTemp)
+                            bool timerWasOn = timer1.Enabled;
+                            if (timerWasOn)
                                 timer1.Enabled = false;
 
                             // Rows are stored in reverse: selection row 1 lands in the last array
@@ -227,7 +227,7 @@ namespace GalmeNo {
                             r2.Value2 = arr;
 
 
-                            if (timerTemp)
+                            if (timerWasOn)
                                 timer1.Enabled = true;
 
                         }
