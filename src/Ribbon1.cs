@@ -239,8 +239,7 @@ namespace GalmeNo
                 // ===== Check whether more than 1 columns of data =====
                 // ===================================================
                 int count = 0;                                         // Count of valid data
-                // Sized zero here and reallocated once the row count of the selection is known.
-                double[] xValues = new double[count];                 // Values of valid data
+                double[] xValues;                                      // Values of valid data
                 bool ErrorMissing = false;                             // Error Missing
                 bool ErrorText = false;                                // Error Text
                 bool ErrorNonPositive = false;                         // Error Non-Positive
@@ -386,14 +385,7 @@ namespace GalmeNo
                             }
 
                             // == Generate The Wave Matrix ==
-                            double[][] TheWaveArray = new double[3 + combBox2Selection][];             // The Wave Array
-                            for (int Index1 = 0; Index1 < 3 + combBox2Selection; Index1++)
-                            {
-                                TheWaveArray[Index1] = new double[count];                                   // Build An Array
-                            }
-                            // The function's return value replaces the array built above, so its
-                            // shape must match the indexing used in the output loops.
-                            TheWaveArray = Functions.TheWaveMatrix(xValues, combBox1Selection, combBox3Selection, combBox4Selection, checkbox1to3Selection, combBox5Selection, combBox6Selection, combBox2Selection);
+                            double[][] TheWaveArray = Functions.TheWaveMatrix(xValues, combBox1Selection, combBox3Selection, combBox4Selection, checkbox1to3Selection, combBox5Selection, combBox6Selection, combBox2Selection);
 
                             // ============================
                             // A C  T  U  A  L       Output
@@ -403,7 +395,7 @@ namespace GalmeNo
                             Globals.ThisAddIn.Application.Sheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 
                             // ===== Build The Output Range =====
-                            Range TheOutputRange = Globals.ThisAddIn.Application.get_Range(Functions.ColString((double)3) + 4 + ":" + Functions.ColString((double)(combBox2Selection + 5 + 2)) + (count + 1505 + 3), missing);
+                            Range TheOutputRange = Globals.ThisAddIn.Application.get_Range(Functions.ColString(3) + 4 + ":" + Functions.ColString(combBox2Selection + 5 + 2) + (count + 1505 + 3), missing);
                             TheOutputRange.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 
                             // ===== Build The Output String Array =====
@@ -800,8 +792,8 @@ namespace GalmeNo
                                         // It therefore rebuilds the input, and on projection rows
                                         // it adds the projected parts. With degree 8 and array row
                                         // 5, this sums columns 5 to 14 of sheet row 9.
-                                        TheOutputStrings[Index1, Index2] = "=SUM(" + Functions.ColString((double)5) + (Index1 + 4)
-                                            + ":" + Functions.ColString((double)3 + combBox2Selection + 3) + (Index1 + 4) + ")";
+                                        TheOutputStrings[Index1, Index2] = "=SUM(" + Functions.ColString(5) + (Index1 + 4)
+                                            + ":" + Functions.ColString(3 + combBox2Selection + 3) + (Index1 + 4) + ")";
                                     }
 
                                     else
@@ -827,7 +819,7 @@ namespace GalmeNo
                             Chart tmpChart = myChart.Chart;
 
                             // --- Charting Range ---
-                            Range chartRange = Globals.ThisAddIn.Application.get_Range(Functions.ColString((double)6) + 8 + ":" + Functions.ColString((double)combBox2Selection + 5) + (count + 5 + 4), missing);
+                            Range chartRange = Globals.ThisAddIn.Application.get_Range(Functions.ColString(6) + 8 + ":" + Functions.ColString(combBox2Selection + 5) + (count + 5 + 4), missing);
 
                             // ===== Chart Options =====
                             tmpChart.SetSourceData(chartRange, missing);
@@ -850,8 +842,8 @@ namespace GalmeNo
                                 // Hues are spread evenly by (i - 1) / degree. With degree 8 this
                                 // gives 0, 0.125 and so on up to 0.875, so the last colour does
                                 // not wrap back to the first.
-                                series1.Format.Line.ForeColor.RGB = JADEColor.HCBPtoRGB(((double)((double)i - 1.0) /
-                                    (double)combBox2Selection), 0.75, 0.5 - 0.0833, 0.5);
+                                series1.Format.Line.ForeColor.RGB = JADEColor.HCBPtoRGB((i - 1.0) /
+                                    combBox2Selection, 0.75, 0.5 - 0.0833, 0.5);
                             }
 
                             // ===== User Information =====
