@@ -12,11 +12,11 @@ namespace GalmeNo
     {
         //===== Define Variables =====
         public static int combBox1Selection { get; set; }     // Regression Type
-        public static int combBox2Selection { get; set; }     // Degree of Wave Matrix Algorithm
-        public static int combBox3Selection { get; set; }     // Regression Function
-        public static double combBox4Selection { get; set; }  // Regression Precision
-        public static double combBox5Selection { get; set; }  // Wave Matrix Precision
-        public static double combBox6Selection { get; set; }  // Algorithm Precision
+        public static int combBox2Selection { get; set; }     // Number of Waves
+        public static int combBox3Selection { get; set; }     // BMA Iterations
+        public static double combBox4Selection { get; set; }  // Precision of BMA Degree
+        public static double combBox5Selection { get; set; }  // Wave to BMA RMS Ratio
+        public static double combBox6Selection { get; set; }  // Amplitude to Frequency Ratio
         public static int combBox7Selection { get; set; }     // Projection Search Depth
         public static int combBox8Selection { get; set; }     // Projection Node Level
         public static int combBox9Selection { get; set; }
@@ -80,8 +80,8 @@ namespace GalmeNo
             checkbox1to3Selection = 1;
             checkbox4to5Selection = 1;
             checkbox7to8Selection = 1;
-            // Value 2 makes the input load top-down, and 1 would reverse it. No control here
-            // changes this value.
+            // Value 2 makes the input load top-down, and 1 reverses it; checkBox9 and checkBox10
+            // set it.
             checkbox9to10Selection = 2;
         }
 
@@ -147,7 +147,7 @@ namespace GalmeNo
 
         /// <summary>
         /// Same matching rule as comboBox2, falling back to 8. The value is passed to the wave
-        /// matrix as the regression function setting.
+        /// matrix as the number of BMA iterations.
         /// </summary>
         private void comboBox3_TextChanged(object sender, RibbonControlEventArgs e)
         {
@@ -176,7 +176,7 @@ namespace GalmeNo
 
         /// <summary>
         /// Checkboxes 1 to 3 act as one radio group: a click clears the others and keeps this one
-        /// checked even when it is clicked again. Choice 1 enables both precision boxes.
+        /// checked even when it is clicked again. Choice 1 enables both ratio boxes.
         /// </summary>
         private void checkBox1_Click(object sender, RibbonControlEventArgs e)
         {
@@ -192,7 +192,7 @@ namespace GalmeNo
         }
 
         /// <summary>
-        /// Choice 2 leaves only the wave precision (comboBox5) active.
+        /// Choice 2 leaves only the wave to BMA RMS ratio (comboBox5) active.
         /// </summary>
         private void checkBox2_Click(object sender, RibbonControlEventArgs e)
         {
@@ -208,7 +208,7 @@ namespace GalmeNo
         }
 
         /// <summary>
-        /// Choice 3 disables both precision boxes, and the headers then show None.
+        /// Choice 3 disables both ratio boxes, and the headers then show None.
         /// </summary>
         private void checkBox3_Click(object sender, RibbonControlEventArgs e)
         {
@@ -864,7 +864,7 @@ namespace GalmeNo
         }
 
         /// <summary>
-        /// The text must match an item label. Otherwise the regression precision resets to 0.001.
+        /// The text must match an item label. Otherwise the BMA degree precision resets to 0.001.
         /// </summary>
         private void comboBox4_TextChanged(object sender, RibbonControlEventArgs e)
         {
@@ -892,7 +892,7 @@ namespace GalmeNo
         }
 
         /// <summary>
-        /// On text that matches no item label, the wave precision resets to 0.70.
+        /// On text that matches no item label, the wave to BMA RMS ratio resets to 0.70.
         /// </summary>
         private void comboBox5_TextChanged(object sender, RibbonControlEventArgs e)
         {
@@ -920,7 +920,7 @@ namespace GalmeNo
         }
 
         /// <summary>
-        /// On text that matches no item label, the amplitude/frequency precision resets to 0.50.
+        /// On text that matches no item label, the amplitude to frequency ratio resets to 0.50.
         /// </summary>
         private void comboBox6_TextChanged(object sender, RibbonControlEventArgs e)
         {
