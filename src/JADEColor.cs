@@ -13,8 +13,7 @@ namespace GalmeNo {
         public static int HCBPtoRGB(double Hue, double Contrast, double Brightness, double Palette) {
             // Each channel is clamped to 0..1 before scaling, so every byte stays within 0..255
             // and cannot spill into its neighbour.
-            int ile = (int)(255.0 * HCBPtoR(Hue, Contrast, Brightness, Palette)) + 256 * (int)(255 * HCBPtoG(Hue, Contrast, Brightness, Palette)) + 65536 * (int)(255 * HCBPtoB(Hue, Contrast, Brightness, Palette));
-            return ile;
+            return (int)(255.0 * HCBPtoR(Hue, Contrast, Brightness, Palette)) + 256 * (int)(255 * HCBPtoG(Hue, Contrast, Brightness, Palette)) + 65536 * (int)(255 * HCBPtoB(Hue, Contrast, Brightness, Palette));
         }
 
         /// <summary>
@@ -125,7 +124,7 @@ namespace GalmeNo {
 
         public static double HCBPtoG(double Hue, double Contrast, double Brightness, double Palette) { //Converts the HCBP value to its G value
            //Initialize Variables
-            double R = 0;
+            double G = 0;
             double R1_phase = 0;
             double G1_phase = 0;
             double B1_phase = 0;
@@ -209,19 +208,19 @@ namespace GalmeNo {
             RGB_keys = Brightness - RGB_keys / 2.0;
 
             //Combine them together to finish it off
-            R = (1 - Palette) * (G1_phase + avg_grayscale) + Palette * (P_keys + RGB_keys);
+            G = (1 - Palette) * (G1_phase + avg_grayscale) + Palette * (P_keys + RGB_keys);
 
-            if (R > 1.0)
-                R = 1.0;
-            if (R < 0)
-                R = 0;
+            if (G > 1.0)
+                G = 1.0;
+            if (G < 0)
+                G = 0;
 
-            return R;
+            return G;
         }
 
         public static double HCBPtoB(double Hue, double Contrast, double Brightness, double Palette) { //Converts the HCBP value to its B value
             //Initialize Variables
-            double R = 0;
+            double B = 0;
             double R1_phase = 0;
             double G1_phase = 0;
             double B1_phase = 0;
@@ -305,14 +304,14 @@ namespace GalmeNo {
             RGB_keys = Brightness - RGB_keys / 2.0;
 
             //Combine them together to finish it off
-            R = (1 - Palette) * (B1_phase + avg_grayscale) + Palette * (P_keys + RGB_keys);
+            B = (1 - Palette) * (B1_phase + avg_grayscale) + Palette * (P_keys + RGB_keys);
 
-            if (R > 1.0)
-                R = 1.0;
-            if (R < 0)
-                R = 0;
+            if (B > 1.0)
+                B = 1.0;
+            if (B < 0)
+                B = 0;
 
-            return R;
+            return B;
         }
 
     }
