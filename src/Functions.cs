@@ -108,7 +108,7 @@ namespace GalmeNo
             sum_xy = 0;
             for (counter = 0; counter < size; counter++)
             {
-                if (regression_type == 1) // Polynomial
+                if (regression_type == 1) // Linear
                 {
                     x = counter + 1;
                     y = array[counter];
@@ -161,7 +161,7 @@ namespace GalmeNo
 
             for (counter = 0; counter < size; counter++)
             {
-                if (regression_type == 1) // Polynomial
+                if (regression_type == 1) // Linear
                 {
                     h_regression[1][counter] = intercept + slope * (counter + 1);
                 }
@@ -293,9 +293,9 @@ namespace GalmeNo
                     // The bar shows |degree| * 1000 against a maximum of 10000, so it only moves
                     // for |degree| up to 10. Above that the last value is kept instead of setting
                     // an out-of-range value.
-                    if ((int)((double)1000 * Math.Abs(optimal_degree_accel)) <= 10000)
+                    if ((int)(1000 * Math.Abs(optimal_degree_accel)) <= prg1.Maximum)
                     {
-                        prg1.Value = (int)((double)1000 * Math.Abs(optimal_degree_accel));
+                        prg1.Value = (int)(1000 * Math.Abs(optimal_degree_accel));
                     }
 
                     wave_amplitude_optimality_last = wave_amplitude_optimality;
@@ -350,9 +350,9 @@ namespace GalmeNo
                         prg1.ForeColor = System.Drawing.Color.FromArgb(55, 55, 231);
                     }
 
-                    if ((int)((double)1000 * Math.Abs(optimal_degree_freq)) <= 10000)
+                    if ((int)(1000 * Math.Abs(optimal_degree_freq)) <= prg1.Maximum)
                     {
-                        prg1.Value = (int)((double)1000 * Math.Abs(optimal_degree_freq));
+                        prg1.Value = (int)(1000 * Math.Abs(optimal_degree_freq));
                     }
 
                     wave_amplitude_optimality_last = wave_amplitude_optimality;
