@@ -392,7 +392,7 @@ namespace GalmeNo
                             // ============================
 
                             // ===== Add a New Worksheet =====
-                            Globals.ThisAddIn.Application.Sheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                            Globals.ThisAddIn.Application.Sheets.Add(missing, missing, missing, missing);
 
                             // ===== Build The Output Range =====
                             Range TheOutputRange = Globals.ThisAddIn.Application.get_Range(Functions.ColString(3) + 4 + ":" + Functions.ColString(combBox2Selection + 5 + 2) + (count + 1505 + 3), missing);
