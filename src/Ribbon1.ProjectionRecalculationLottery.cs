@@ -22,7 +22,7 @@ namespace GalmeNo {
                     int numRows = range.Rows.Count;
                     int neededPoints;
                     bool hasBlank = false;
-                    bool hasString = false;
+                    bool hasNonNumeric = false;
                     // The minimum row count is never below 10; above that it grows with the combo
                     // selection, e.g. a selection of 12 needs 14 rows.
                     if (combBox2Selection + 2 < 10) {
@@ -44,7 +44,7 @@ namespace GalmeNo {
                             if (data2.Value2 == null)
                                 hasBlank = true;
                             else if (!(data2.Value2 is double)) {
-                                hasString = true;
+                                hasNonNumeric = true;
                             }
                         }
 
@@ -56,7 +56,7 @@ namespace GalmeNo {
                         else if (hasBlank) {
                             MessageBox.Show("There is some missing data in the selection." + Environment.NewLine + Environment.NewLine + "Please check your selected data for any missing values.", "Missing Data");
                         }
-                        else if (hasString) {
+                        else if (hasNonNumeric) {
                             MessageBox.Show("Some of the selection contains non-numeric data." + Environment.NewLine + Environment.NewLine + "Please only select cells with numbers.", "Non-Numeric Data");
                         }
                         else {                       
@@ -182,7 +182,7 @@ namespace GalmeNo {
                 if (Globals.ThisAddIn.Application.ActiveSheet != null && range != null) {
                     int numRows = range.Rows.Count;
                     bool hasBlank = false;
-                    bool hasString = false;
+                    bool hasNonNumeric = false;
 
 
                     if (range.Columns.Count > 1) {
@@ -195,14 +195,14 @@ namespace GalmeNo {
                             if (data2.Value2 == null)
                                 hasBlank = true;
                             else if (!(data2.Value2 is double)) {
-                                hasString = true;
+                                hasNonNumeric = true;
                             }
                         }
 
                         if (hasBlank) {
                             MessageBox.Show("There is some missing data in the selection." + Environment.NewLine + Environment.NewLine + "Please check your selected data for any missing values.", "Missing Data");
                         }
-                        else if (hasString) {
+                        else if (hasNonNumeric) {
                             MessageBox.Show("Some of the selection contains non-numeric data." + Environment.NewLine + Environment.NewLine + "Please only select cells with numbers.", "Non-Numeric Data");
                         }
                         else {

@@ -241,7 +241,7 @@ namespace GalmeNo
                 int count = 0;                                         // Count of valid data
                 double[] xValues;                                      // Values of valid data
                 bool ErrorMissing = false;                             // Error Missing
-                bool ErrorText = false;                                // Error Text
+                bool ErrorNonNumeric = false;                          // Error Non-Numeric
                 bool ErrorNonPositive = false;                         // Error Non-Positive
                 int NeededPoints = 0;                                  // Needed Points
 
@@ -291,7 +291,7 @@ namespace GalmeNo
                                 }
                                 else if (!(LastTemp.Value2 is double))
                                 {
-                                    ErrorText = true;
+                                    ErrorNonNumeric = true;
                                 }
                                 else if (((double)LastTemp.Value2) <= 0)
                                 {
@@ -310,7 +310,7 @@ namespace GalmeNo
                             MessageBox.Show("There is some missing data in the selection." + Environment.NewLine + Environment.NewLine +
                                 "Please check your selected data for any missing values.", "Missing Data");
                         }
-                        else if (ErrorText)
+                        else if (ErrorNonNumeric)
                         {
                             MessageBox.Show("Some of the selection contains non-numeric data." + Environment.NewLine + Environment.NewLine +
                                 "Please only select cells with numbers.", "Non-Numeric Data");
